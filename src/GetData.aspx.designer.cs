@@ -1,0 +1,7 @@
+namespace WebApplication2
+{
+    public partial class GetData
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
