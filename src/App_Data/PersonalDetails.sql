@@ -1,0 +1,1 @@
+CREATE TABLE PersonalDetails (AutoID INT IDENTITY(1,1) PRIMARY KEY, FirstName NVARCHAR(50), LastName NVARCHAR(50), Age INT);
